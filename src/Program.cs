@@ -1,0 +1,38 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using CommandLine;
+using Alretec.License.Common;
+
+namespace Alretec.License.MachineKeyTool
+{
+    class Program
+    {
+        static void Main(string[] args)
+        {
+            // Parse failures or help requests skip generation; the parser prints its own message.
+            Parser.Default.ParseArguments<CommandlineOptions>(args)
+                .WithParsed(GenerateMachineStatsFile);
+        }
+
+        private static void GenerateMachineStatsFile(CommandlineOptions options)
+        {
+            var machineInfo = new MachineInfo
+            {
+                MachineGuid = MachineStatsUtils.GetMachineGuid(),
+                OsInfo = MachineStatsUtils.GetWindowsVersion(),
+                MemoryInMegabytes = MachineStatsUtils.GetMachineMemoryInMegebytes(),
+                Cores = MachineStatsUtils.GetMachineProcessorCount()
+            };
+
+            Console.WriteLine($"Machine Stats:=============={machineInfo}");
+            // The full path is printed so a relative default shows where the file actually goes.
+            Console.WriteLine($"Writing stats to {Path.GetFullPath(options.MachineStatsXmlOutputPath)}");
+            LicenseUtils.SerializeObject(machineInfo, options.MachineStatsXmlOutputPath);
+            Console.WriteLine("Done");
+            // This runs only after serialization returns; if it throws, nothing opens. Explorer
+            // receives the path as given, relative to the working directory.
+            Process.Start("explorer.exe", $@"/select, ""{options.MachineStatsXmlOutputPath}""");
+        }
+    }
+}
