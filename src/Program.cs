@@ -31,8 +31,8 @@ namespace Alretec.License.MachineKeyTool
             LicenseUtils.SerializeObject(machineInfo, options.MachineStatsXmlOutputPath);
             Console.WriteLine("Done");
             // This runs only after serialization returns; if it throws, nothing opens. Explorer
-            // receives the path as given, relative to the working directory.
-            Process.Start("explorer.exe", $@"/select, ""{options.MachineStatsXmlOutputPath}""");
+            // receives the full path, as it does not resolve a relative one reliably.
+            Process.Start("explorer.exe", $@"/select, ""{Path.GetFullPath(options.MachineStatsXmlOutputPath)}""");
         }
     }
 }
