@@ -25,7 +25,7 @@ namespace Alretec.License.MachineKeyTool
             return os.Trim();
         }
 
-        internal static ulong GetMachineMemoryInMegebytes()
+        internal static ulong GetMachineMemoryInMegabytes()
         {
             ComputerInfo CI = new ComputerInfo();
             // Integer division floors, so 8589934591 bytes gives 8191, not 8192.

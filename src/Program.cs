@@ -21,7 +21,7 @@ namespace Alretec.License.MachineKeyTool
             {
                 MachineGuid = MachineStatsUtils.GetMachineGuid(),
                 OsInfo = MachineStatsUtils.GetWindowsVersion(),
-                MemoryInMegabytes = MachineStatsUtils.GetMachineMemoryInMegebytes(),
+                MemoryInMegabytes = MachineStatsUtils.GetMachineMemoryInMegabytes(),
                 Cores = MachineStatsUtils.GetMachineProcessorCount()
             };
 
