@@ -27,9 +27,8 @@ namespace Alretec.License.MachineKeyTool
 
         internal static ulong GetMachineMemoryInMegabytes()
         {
-            ComputerInfo CI = new ComputerInfo();
             // Integer division floors, so 8589934591 bytes gives 8191, not 8192.
-            return CI.TotalPhysicalMemory / 1024 / 1024;
+            return new ComputerInfo().TotalPhysicalMemory / 1024 / 1024;
         }
 
         internal static int GetMachineProcessorCount()
